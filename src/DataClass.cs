@@ -17,6 +17,20 @@ namespace ModbusManager
     }
 
     /// <summary>
+    /// Settings that the library reads while it works.
+    /// </summary>
+    public static class Global_ParameterDLL
+    {
+        /// <summary>
+        /// True (TCP) when IniFile.SystemTcpIpFlag is "ON", else false (UDP).
+        /// </summary>
+        public static bool SystemTcpIpFlag
+        {
+            get { return IniFile.SystemTcpIpFlag == "ON"; }
+        }
+    }
+
+    /// <summary>
     /// Static settings shared by the whole application. Every member is static, so all forms read
     /// and write one copy, and a value set on one screen is seen by every other screen.
     /// </summary>
