@@ -879,7 +879,7 @@ namespace ModbusManager
                                             crcBytes[1] = RxData[i];
                                         }
                                     }
-                                    else if ((loCRC1 == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10))
+                                    else if ((loCRC1 == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10) && (functionCode1 != 0x0F))
                                     {
                                         loCRC1 = RxData[i];
                                         hiCRC1++;
