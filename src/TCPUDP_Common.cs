@@ -2126,12 +2126,12 @@ namespace ModbusManager
             {
                 string temp;
                 temp = str.Substring(j, 2);
-                count += Convert.ToInt32(temp);
+                count += Convert.ToInt32(temp, 16);
             }
 
-            if (count >= 16)
+            if (count >= 256)
             {
-                count = count % 16;
+                count = count % 256;
             }
 
             mystr = Convert.ToInt32((~count + 1)  ).ToString("X");

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace ModbusManager.Tests
 {
-    public class BkFrameTests
+    public class FrameTests
     {
         [Fact]
         public void WrapsAndUnwrapsFrame()
@@ -24,6 +24,14 @@ namespace ModbusManager.Tests
             var common = new TCPUDP_Common();
             Assert.Equal(-1, common.BK_Decode(new byte[] { 0x01, 0x03, 0x00, 0x00 }, new byte[1]));
             Assert.Equal(-1, common.BK_Encryption(new byte[256], new byte[253], 0));
+        }
+
+        [Fact]
+        public void ComputesLrcOfModbusAsciiFrame()
+        {
+            var module = new TCPUDP_Common();
+            Assert.Equal("60", module.getLRC("F7031389000A"));
+            Assert.Equal("FB", module.getLRC("010300000001"));
         }
     }
 }
