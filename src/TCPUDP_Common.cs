@@ -16,7 +16,7 @@ namespace ModbusManager
         public bool ComPortIsOpen = false;//串口是否偂为开启
         private bool Listening = false;//是否没有执行完
         private bool WaitClose = false;
-        bool RxDataFlag = false;
+        volatile bool RxDataFlag = false;
         private Socket Mysocket = null;
         private Socket my_Socket = null;
         private byte[] arrMsgRec = new byte[2097152];
