@@ -231,25 +231,21 @@ namespace ModbusDevice
                             break;
                         case 0x05:
                             coils[address] = value == 0xFF00;
-                            reply.AddRange(new[] { request[2], request[3], request[4], request[5] });
                             break;
                         case 0x06:
                             registers[address] = (ushort)value;
-                            reply.AddRange(new[] { request[2], request[3], request[4], request[5] });
                             break;
                         case 0x0F:
                             for (int i = 0; i < value; i++)
                             {
                                 coils[address + i] = (request[7 + i / 8] >> (i % 8) & 1) == 1;
                             }
-                            reply.AddRange(new[] { request[2], request[3], request[4], request[5] });
                             break;
                         case 0x10:
                             for (int i = 0; i < value; i++)
                             {
                                 registers[address + i] = (ushort)(request[7 + i * 2] << 8 | request[8 + i * 2]);
                             }
-                            reply.AddRange(new[] { request[2], request[3], request[4], request[5] });
                             break;
                     }
                 }
@@ -257,6 +253,11 @@ namespace ModbusDevice
                 {
                     return null;
                 }
+            }
+            if (request[1] > 0x03)
+            {
+                // Writes answer with their address and value (or count).
+                reply.AddRange(new[] { request[2], request[3], request[4], request[5] });
             }
             int crc = Crc(reply.ToArray(), reply.Count);
             reply.Add((byte)crc);
