@@ -323,10 +323,9 @@ namespace ModbusManager
 
                     mData.mTxData2 = TxData_str;
                     Global_Parameter.mTxData2 = mData.mTxData2;
-                    Mysocket.Send(Tx_Buffer);
-
                     RxDataFlag = false;
                     strlong = 0;
+                    Mysocket.Send(Tx_Buffer);
 
                     DateTime myNow = System.DateTime.Now;
                     TimeSpan myCount = System.DateTime.Now - myNow;
@@ -821,9 +820,9 @@ namespace ModbusManager
                         mData.mTxData2 = TxData_str;
                         Global_Parameter.mTxData2 = mData.mTxData2;
 
-                        Mysocket.Send(mData.mTxData);
                         RxDataFlag = false;
                         strlong = 0;
+                        Mysocket.Send(mData.mTxData);
 
                         DateTime myNow = System.DateTime.Now;
                         TimeSpan myCount = System.DateTime.Now - myNow;
