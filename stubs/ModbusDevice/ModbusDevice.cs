@@ -35,11 +35,11 @@ namespace ModbusDevice
             byte station = args.Length > 1 ? byte.Parse(args[1]) : (byte)1;
             var device = new Device(station);
             device.Serve(port);
+            Console.WriteLine("Modbus device, station " + station + ", on 127.0.0.1:" + port + " (TCP and UDP)");
             if (args.Length > 2)
             {
                 device.ServeSerial(args[2]);
             }
-            Console.WriteLine("Modbus device, station " + station + ", on 127.0.0.1:" + port + " (TCP and UDP)");
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -80,6 +80,9 @@ namespace ModbusDevice
         public void ServeSerial(string path)
         {
             var line = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            // Printing here sets up the console before the first request: the first print of a process
+            // took 7 ms, and up to 39 ms on a busy machine, inside the library's 80 ms serial wait.
+            Console.WriteLine("Modbus device, station " + station + ", on serial line " + path);
             Run(() => ServeStream(line));
         }
 
