@@ -26,6 +26,7 @@ namespace ModbusManager
         public bool client_Connect_Flag = false;//连接成功是否已完成
         private int sys_ControllerVer = 0;   //控制器对应的版本号
         public bool ReceiveMsg_Flag=false;
+        private Thread myReceive = null;
         protected List<byte> Rxbuffers ;
         static byte[] BKKEY = new byte[256];//frame key placeholder
         private byte m_Key = 0;
@@ -176,6 +177,7 @@ namespace ModbusManager
                 ReceiveMsg_Flag = true;
                 if (my_Socket != null) SafeClose(my_Socket);
                 if (Mysocket != null) SafeClose(Mysocket);
+                if (myReceive != null) myReceive.Join();//the old ReceiveMsg thread ends before the flag is cleared
 
                 if (Global_ParameterDLL.SystemTcpIpFlag)
                 {
@@ -219,7 +221,7 @@ namespace ModbusManager
                 Mysocket.Connect(endpoint);
 
                 ReceiveMsg_Flag = false;
-                Thread myReceive = new Thread(new ThreadStart(ReceiveMsg));
+                myReceive = new Thread(new ThreadStart(ReceiveMsg));
                 myReceive.IsBackground = true;
                 myReceive.Start();
 
@@ -235,7 +237,7 @@ namespace ModbusManager
         }
        public void SafeClose(Socket socket)
        {
-            if (socket != null && socket.Connected)
+            if (socket != null)
             {
                 try
                 {
@@ -496,7 +498,7 @@ namespace ModbusManager
             //串口模式
             else
             {
-                waitT = (waitT == 0) ? 30 : (((mData.mFNo == 8 || mData.mFNo == 9 || mData.mFNo == 10)) ? 500 : 80);
+                waitT = (waitT != 0) ? waitT : (((mData.mFNo == 8 || mData.mFNo == 9 || mData.mFNo == 10)) ? 500 : 80);
 
                 try
                 {
@@ -570,6 +572,10 @@ namespace ModbusManager
                     byte[] rxBytes = new byte[1];
 
 
+                    //reply length: "BK" 3 + 01/02 a bit per coil or input, 03 two bytes per register, 05/06/0F/10 8 bytes
+                    int rxNumber = mData.mTxData[4] << 8 | mData.mTxData[5];
+                    int rxLength = 3 + ((functionCode1 == 0x01 || functionCode1 == 0x02) ? 5 + (rxNumber + 7) / 8 : (functionCode1 == 0x03) ? 5 + rxNumber * 2 : 8);
+
                     RxDataFlag = false;
                     DateTime myNow = System.DateTime.Now;
                     timeoutCount = (System.DateTime.Now - myNow).TotalMilliseconds;
@@ -586,17 +592,7 @@ namespace ModbusManager
                                 Rxbuffers.AddRange(rxBytes);
                             }
 
-                            if ((mData.mFNo == 1 && Rxbuffers.Count >= 12) ||   //1、读统态
-                                (mData.mFNo == 2 && Rxbuffers.Count >= 43) ||   //2、读童
-                                (mData.mFNo == 3 && Rxbuffers.Count >= 40) ||   //3、读保持寄存器
-                                (mData.mFNo == 4 && Rxbuffers.Count >= 45) ||   //3、读保持寄存器
-                                 (mData.mFNo == 5 && Rxbuffers.Count >= 26) ||   //5、写单梵
-                                 (mData.mFNo == 6 && Rxbuffers.Count >= 12) ||   //6、写多重娴奈恢盟
-                                 (mData.mFNo == 7 && Rxbuffers.Count >= 12) ||   //7、写保持寄存殴憬里@示
-                                 (mData.mFNo == 8 && Rxbuffers.Count >= 20) ||    //8、读取模块SN
-                                 (mData.mFNo == 9 && Rxbuffers.Count >= 56) ||    //9、读取模块的网络参敌畔
-                                 (mData.mFNo == 10 && Rxbuffers.Count >= 11)     //10、设置模块的网络参
-                                )
+                            if (Rxbuffers.Count >= rxLength)   //the whole reply, "BK" header included
                             {
                                 break;
                             }
@@ -2133,7 +2129,7 @@ namespace ModbusManager
                 count = count % 256;
             }
 
-            mystr = Convert.ToInt32((~count + 1)  ).ToString("X");
+            mystr = Convert.ToInt32((~count + 1)  ).ToString("X2");
             if (mystr.Length > 2)
             {
                 mystr = mystr.Substring(mystr.Length - 2, 2);

@@ -372,24 +372,28 @@ namespace ModbusManager
         public static string GetIP()
         {
             string str = "";
+            Stream s = null;
+            StreamReader sr = null;
             try
             {
                 System.Net.WebRequest request;
                 request = System.Net.WebRequest.Create("http://iframe.ip138.com/city.asp");
-                Stream s;
                 s = request.GetResponse().GetResponseStream();
-                StreamReader sr = new StreamReader(s, Encoding.Default);
+                sr = new StreamReader(s, Encoding.Default);
                 String all;
                 all = sr.ReadToEnd();
                 int i = all.IndexOf("[") + 1;
                 int j = all.IndexOf("]", i);
                 str = all.Substring(i, j - i);
-                sr.Close();
-                s.Close();
             }
             catch
             {
 
+            }
+            finally
+            {
+                if (sr != null) sr.Close();
+                if (s != null) s.Close();
             }
             return str;
         }

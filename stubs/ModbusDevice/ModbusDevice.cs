@@ -56,7 +56,7 @@ namespace ModbusDevice
                 while (true)
                 {
                     TcpClient client = listener.AcceptTcpClient();
-                    Run(() => ServeStream(client.GetStream()));
+                    Run(() => ServeStream(client.GetStream(), false));
                 }
             });
             Run(() =>
@@ -81,9 +81,9 @@ namespace ModbusDevice
         {
             var line = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             // Printing here sets up the console before the first request: the first print of a process
-            // took 7 ms, and up to 39 ms on a busy machine, inside the library's 80 ms serial wait.
+            // took 7 ms, and up to 39 ms on a busy machine, inside the library's serial wait (80 ms if not given).
             Console.WriteLine("Modbus device, station " + station + ", on serial line " + path);
-            Run(() => ServeStream(line));
+            Run(() => ServeStream(line, true));
         }
 
         private static void Run(ThreadStart work)
@@ -101,7 +101,7 @@ namespace ModbusDevice
             }) { IsBackground = true }.Start();
         }
 
-        private void ServeStream(Stream stream)
+        private void ServeStream(Stream stream, bool serial)
         {
             var pending = new List<byte>();
             byte[] buffer = new byte[1024];
@@ -115,8 +115,16 @@ namespace ModbusDevice
                 byte[] reply;
                 while ((reply = TakeRequest(pending)) != null)
                 {
-                    stream.Write(reply, 0, reply.Length);
-                    stream.Flush();
+                    // A serial line carries a byte about every millisecond (9600 baud): so does this one.
+                    for (int i = 0; i < reply.Length; i += serial ? 1 : reply.Length)
+                    {
+                        stream.Write(reply, i, serial ? 1 : reply.Length);
+                        stream.Flush();
+                        if (serial)
+                        {
+                            Thread.Sleep(1);
+                        }
+                    }
                 }
             }
         }

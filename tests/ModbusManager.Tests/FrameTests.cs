@@ -32,6 +32,7 @@ namespace ModbusManager.Tests
             var module = new TCPUDP_Common();
             Assert.Equal("60", module.getLRC("F7031389000A"));
             Assert.Equal("FB", module.getLRC("010300000001"));
+            Assert.Equal("00", module.getLRC("01FF"));
         }
     }
 }

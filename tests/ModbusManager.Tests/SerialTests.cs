@@ -53,7 +53,7 @@ namespace ModbusManager.Tests
                 m_Address = address,
                 m_ReadNumber = number,
                 mTxData = values,
-                mWaittime = 1
+                mWaittime = 3000
             };
         }
 
@@ -65,6 +65,12 @@ namespace ModbusManager.Tests
             Assert.True(module.ComPort_Open(data));
             Assert.Equal(0, module.Hold_TypeRegisterRead(data));
             Assert.Equal(new byte[] { 0x01, 0x03, 0x02, 0x12, 0x34, 0xB5, 0x33 }, data.mRxData);
+
+            // 128 bytes on the line at a byte a millisecond: longer than 80 ms, and longer than 40 bytes.
+            data = Data(0, 60);
+            Assert.Equal(0, module.Hold_TypeRegisterRead(data));
+            Assert.Equal(125, data.mRxData.Length);
+            Assert.Equal(new byte[] { 0x12, 0x34 }, data.mRxData.Skip(13).Take(2));
         }
 
         [Fact]
