@@ -116,9 +116,10 @@ namespace ModbusDevice
                 while ((reply = TakeRequest(pending)) != null)
                 {
                     // A serial line carries a byte about every millisecond (9600 baud): so does this one.
-                    for (int i = 0; i < reply.Length; i += serial ? 1 : reply.Length)
+                    int step = serial ? 1 : reply.Length;
+                    for (int i = 0; i < reply.Length; i += step)
                     {
-                        stream.Write(reply, i, serial ? 1 : reply.Length);
+                        stream.Write(reply, i, step);
                         stream.Flush();
                         if (serial)
                         {
