@@ -158,7 +158,6 @@ namespace ModbusManager
         public bool client_Connect(string In_IPAddress, string In_Port, string In_BdIPAddress, string In_BdPort)
         {
             bool r_Connect = false;
-            DateTime mDate=System.DateTime.Now;
             try
             {
                 if (Old_In_IPAddress == In_IPAddress && Old_In_Port == In_Port)
@@ -271,7 +270,6 @@ namespace ModbusManager
             byte functionCode1 = mData.mTxData[1];
             byte loCRC = 0;
             byte hiCRC = 0;
-            int crcCount = 0;
 
 
             if (!mData.UsingSerialPortFlag)
@@ -760,7 +758,6 @@ namespace ModbusManager
             int retByte = -1;
 
             int waitT = mData.mWaittime;
-            int txLen;
             int txStatusCount;
             int txByteCount;
             int crcCount;
@@ -807,7 +804,6 @@ namespace ModbusManager
                             return retByte;
                         }
 
-                        txLen = 0;
                         for (int i = 0; i < mData.mTxData.Length; i++)
                         {
                             TxData_str = TxData_str + mData.mTxData[i].ToString("X2") + " ";
@@ -842,7 +838,6 @@ namespace ModbusManager
                             {
                                 int haddroom = 0;
                                 int txStatusCount1 = 0;
-                                int txByteCount1 = 0;
                                 int crcCount1 = 0;
                                 byte loCRC1 = 0;
                                 byte hiCRC1 = 0;
@@ -1006,7 +1001,6 @@ namespace ModbusManager
 
                     TxData_byte = mData.mTxData;
 
-                    txLen = 0;
 
                     for (int i = 0; i < mData.mTxData.Length; i++)
                     {
@@ -1044,7 +1038,6 @@ namespace ModbusManager
 
                     byte[] tempBuffers = new byte[1];
                     Listening = true;
-                    txLen = 0;
                     txStatusCount = 0;
                     txByteCount = 0;
                     crcCount = 0;
@@ -1086,7 +1079,6 @@ namespace ModbusManager
 
                     Listening = false;
 
-                    txLen = 0;
                     txStatusCount = 0;
                     hiCRC = 0;
 
@@ -1253,7 +1245,6 @@ namespace ModbusManager
                 }
 
                 RxDataFlag = true;
-                RxDataFlag = true;
             }
             catch (Exception)
             {
@@ -1334,7 +1325,6 @@ namespace ModbusManager
         public int Read_Coilstate(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             Byte[] aryTxData = new Byte[8];
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1386,7 +1376,6 @@ namespace ModbusManager
         public int Read_InputState(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             Byte[] aryTxData = new Byte[8];
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1434,7 +1423,6 @@ namespace ModbusManager
         public int Hold_TypeRegisterRead(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             Byte[] aryTxData = new Byte[8];
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1483,7 +1471,6 @@ namespace ModbusManager
         public int Write_SingleCoil(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             Byte[] aryTxData = new Byte[8];
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1531,7 +1518,6 @@ namespace ModbusManager
         public int Write_SingleRegister(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             Byte[] aryTxData = new Byte[8];
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1580,7 +1566,6 @@ namespace ModbusManager
         public int Write_MultipleCoils(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
             byte functionCode = 0x0F;
@@ -1648,7 +1633,6 @@ namespace ModbusManager
         public int Write_MultipleRegister(Tcp_CommData mCommData)
         {
             int retByte = -1;
-            string TxData = "";
 
             byte loCRC = 0x00;
             byte hiCRC = 0x00;
@@ -1918,7 +1902,6 @@ namespace ModbusManager
         {
            
             int retByte = -1;
-            string TxData = "";
 
             byte loCRC = 0x00;
             byte hiCRC = 0x00;

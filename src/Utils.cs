@@ -484,7 +484,6 @@ namespace ModbusManager
 
         public static StopBits Int2Stopbits(string stopbitsFlag)
         {
-            StopBits result = StopBits.None;
             switch (stopbitsFlag)
             {
                 case "1":
@@ -500,7 +499,6 @@ namespace ModbusManager
 
         public static XmlDocument GetCustomePropertySetting(string path)
         {
-            string fileName = string.Empty;
             XmlDocument xmldocument = new XmlDocument();
             xmldocument.XmlResolver = null;
             xmldocument.Load(path);
@@ -570,7 +568,6 @@ namespace ModbusManager
             byte[] IV = Encoder.GetBytes(Key);
 
             DESCryptoServiceProvider descsp1 = new DESCryptoServiceProvider();
-            int keysize = descsp1.KeySize;
 
             MemoryStream mStream = new MemoryStream();
             CryptoStream encryptStream = new CryptoStream(mStream, descsp1.CreateEncryptor(key, IV), CryptoStreamMode.Write);
