@@ -1282,10 +1282,10 @@ namespace ModbusManager
             try
             {
                 ComPort.PortName = InComm.ComName;
-                ComPort.BaudRate = Convert.ToInt32(InComm.BaudRate);
-                ComPort.Parity = (Parity)Convert.ToInt32(InComm.Parity);
-                ComPort.DataBits = Convert.ToInt32(InComm.DataBits);
-                ComPort.StopBits = (StopBits)Convert.ToDouble(InComm.StopBits);
+                ComPort.BaudRate = InComm.BaudRate;
+                ComPort.Parity = InComm.Parity;
+                ComPort.DataBits = InComm.DataBits;
+                ComPort.StopBits = InComm.StopBits;
 
                 
 
@@ -1970,19 +1970,19 @@ namespace ModbusManager
                 P_data[17] = (byte)Convert.ToInt32(strs[2]);
 
                 //68,69
-                P_data[18] = (byte)0x00;
-                P_data[19] = (byte)0x00;
-                P_data[20] = (byte)0x00;
-                P_data[21] = (byte)0x00;
+                P_data[18] = 0x00;
+                P_data[19] = 0x00;
+                P_data[20] = 0x00;
+                P_data[21] = 0x00;
                 //72,73
-                P_data[22] = (byte)0x00;
-                P_data[23] = (byte)0x00;
+                P_data[22] = 0x00;
+                P_data[23] = 0x00;
                 //74,75
-                P_data[24] = (byte)0x00;
-                P_data[25] = (byte)0x00;
+                P_data[24] = 0x00;
+                P_data[25] = 0x00;
                 //76,77
-                P_data[26] = (byte)0x00;
-                P_data[27] = (byte)0x00;
+                P_data[26] = 0x00;
+                P_data[27] = 0x00;
 
                 height = tcp_Port[0];
                 low = height;
@@ -2112,7 +2112,7 @@ namespace ModbusManager
                 count = count % 256;
             }
 
-            mystr = Convert.ToInt32((~count + 1)  ).ToString("X2");
+            mystr = (~count + 1).ToString("X2");
             if (mystr.Length > 2)
             {
                 mystr = mystr.Substring(mystr.Length - 2, 2);
@@ -2147,7 +2147,7 @@ namespace ModbusManager
             pChecksum = 0xFFFF;
             for (int i = 0; i < nNumberOfBytes; i++)
             {
-                pChecksum ^= (UInt16)pByte[i];
+                pChecksum ^= pByte[i];
                 for (int j = 0; j < 8; ++j)
                 {
                     UInt16 Lo_Uint16 = (UInt16)((pChecksum & 1) == 1 ? 0x01 : 0x00);
