@@ -12,15 +12,15 @@ namespace ModbusManager
     public class TCPUDP_Common
     {
         private SerialPort ComPort = new SerialPort();
-        private bool recStaus = true;
+        private bool recStatus = true;
         public bool ComPortIsOpen = false;//串口是否偂为开启
         private bool Listening = false;//是否没有执行完
         private bool WaitClose = false;
         volatile bool RxDataFlag = false;
-        private Socket Mysocket = null;
-        private Socket my_Socket = null;
+        private Socket clientSocket = null;
+        private Socket probeSocket = null;
         private byte[] arrMsgRec = new byte[2097152];
-        int strlong = 0;
+        int recLength = 0;
         string Old_In_IPAddress = "";
         string Old_In_Port = "";
         public bool client_Connect_Flag = false;//连接成功是否已完成
@@ -108,7 +108,7 @@ namespace ModbusManager
             {
                 
 
-                if (recStaus == true)
+                if (recStatus == true)
                 {
                     try
                     {
@@ -174,35 +174,35 @@ namespace ModbusManager
                 }
 
                 ReceiveMsg_Flag = true;
-                if (my_Socket != null) SafeClose(my_Socket);
-                if (Mysocket != null) SafeClose(Mysocket);
+                if (probeSocket != null) SafeClose(probeSocket);
+                if (clientSocket != null) SafeClose(clientSocket);
                 if (myReceive != null) myReceive.Join();//the old ReceiveMsg thread ends before the flag is cleared
 
                 if (Global_ParameterDLL.SystemTcpIpFlag)
                 {
-                    Mysocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                    my_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    probeSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
                 else
                 {
                     //UDP皕接
-                    Mysocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                    my_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                    clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                    probeSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 }
 
            
                 int iPort = int.Parse(In_Port);
 
-                IAsyncResult mResult = my_Socket.BeginConnect(In_IPAddress, iPort, null, null);
+                IAsyncResult mResult = probeSocket.BeginConnect(In_IPAddress, iPort, null, null);
                 mResult.AsyncWaitHandle.WaitOne(500, true);
                 if (!mResult.IsCompleted)
                 {
-                    SafeClose(my_Socket);
-                    SafeClose(Mysocket);
+                    SafeClose(probeSocket);
+                    SafeClose(clientSocket);
                     return r_Connect;
                 }
 
-                if (my_Socket != null) SafeClose(my_Socket);
+                if (probeSocket != null) SafeClose(probeSocket);
 
 
                 IPAddress ip = IPAddress.Parse(In_IPAddress);
@@ -215,9 +215,9 @@ namespace ModbusManager
                     IPAddress Bd = IPAddress.Parse(In_BdIPAddress);
                     IPEndPoint Bdendpoint = new IPEndPoint(Bd, int.Parse(In_BdPort));
 
-                    Mysocket.Bind(Bdendpoint);
+                    clientSocket.Bind(Bdendpoint);
                 }
-                Mysocket.Connect(endpoint);
+                clientSocket.Connect(endpoint);
 
                 ReceiveMsg_Flag = false;
                 myReceive = new Thread(new ThreadStart(ReceiveMsg));
@@ -324,8 +324,8 @@ namespace ModbusManager
                     mData.mTxData2 = TxData_str;
                     Global_Parameter.mTxData2 = mData.mTxData2;
                     RxDataFlag = false;
-                    strlong = 0;
-                    Mysocket.Send(Tx_Buffer);
+                    recLength = 0;
+                    clientSocket.Send(Tx_Buffer);
 
                     DateTime myNow = System.DateTime.Now;
                     TimeSpan myCount = System.DateTime.Now - myNow;
@@ -334,15 +334,15 @@ namespace ModbusManager
                         DispatcherHelper.DoEvents();
                         myCount = System.DateTime.Now - myNow;
                     }
-                    if (strlong <= 0)
+                    if (recLength <= 0)
                     {
                         Listening = false;
                         return retByte;
                     }
 
-                    RxData_byte = new byte[strlong];
-                    RxData_Decode = new byte[strlong - 3];
-                    for (int i = 0; i < strlong; i++)
+                    RxData_byte = new byte[recLength];
+                    RxData_Decode = new byte[recLength - 3];
+                    for (int i = 0; i < recLength; i++)
                     {
                         RxData_byte[i] = arrMsgRec[i];
 
@@ -481,7 +481,7 @@ namespace ModbusManager
                         Rxbuffers = null;
                     }
                
-                    strlong = 0;
+                    recLength = 0;
                 }
                 catch (Exception)
                 {
@@ -813,8 +813,8 @@ namespace ModbusManager
                         Global_Parameter.mTxData2 = mData.mTxData2;
 
                         RxDataFlag = false;
-                        strlong = 0;
-                        Mysocket.Send(mData.mTxData);
+                        recLength = 0;
+                        clientSocket.Send(mData.mTxData);
 
                         DateTime myNow = System.DateTime.Now;
                         TimeSpan myCount = System.DateTime.Now - myNow;
@@ -823,10 +823,10 @@ namespace ModbusManager
                             DispatcherHelper.DoEvents();
                             myCount = System.DateTime.Now - myNow;
                         }
-                        if (strlong > 0)
+                        if (recLength > 0)
                         {
-                            RxData = new byte[strlong];
-                            for (int i = 0; i < strlong; i++)
+                            RxData = new byte[recLength];
+                            for (int i = 0; i < recLength; i++)
                             {
                                 RxData[i] = arrMsgRec[i];
                             }
@@ -849,7 +849,7 @@ namespace ModbusManager
                                     Rxbuffers = new List<byte>();
                                 }
 
-                                for (int i = 0; i < strlong; i++)
+                                for (int i = 0; i < recLength; i++)
                                 {
                                     if (haddroom == 0)
                                     {
@@ -959,7 +959,7 @@ namespace ModbusManager
 
                                 Rxbuffers = null;
                             }
-                            strlong = 0;
+                            recLength = 0;
                         }
 
                         if (retByte == 0) break;
@@ -1213,21 +1213,21 @@ namespace ModbusManager
             byte[] buffer = new byte[1024];
             try
             {
-                strlong = 0;
+                recLength = 0;
                 while (true)
                 {
                     if (ReceiveMsg_Flag) return;
                     System.Windows.Forms.Application.DoEvents();
                     Thread.Sleep(10);
 
-                    if (Mysocket.Available > 0 && Mysocket != null)
+                    if (clientSocket.Available > 0 && clientSocket != null)
                     {
-                        wRecLen = Mysocket.Receive(buffer);
+                        wRecLen = clientSocket.Receive(buffer);
                         if (wRecLen <= 0)
                         {
                             break;
                         }
-                        int recStart = strlong;
+                        int recStart = recLength;
                         int recRoom = arrMsgRec.Length - recStart;
                         if (recRoom < 0) recRoom = 0;
                         int recCopy = wRecLen < recRoom ? wRecLen : recRoom;
@@ -1239,7 +1239,7 @@ namespace ModbusManager
                             }
                             buffer[i] = 0;
                         }
-                        strlong = recStart + recCopy;
+                        recLength = recStart + recCopy;
                         RxDataFlag = true;
                      }
                 }
@@ -1258,12 +1258,12 @@ namespace ModbusManager
         {
             try
             {
-                Mysocket.Shutdown(SocketShutdown.Both);
+                clientSocket.Shutdown(SocketShutdown.Both);
             }
             catch { }
             try
             {
-                Mysocket.Close();
+                clientSocket.Close();
             }
             catch { }
         }
