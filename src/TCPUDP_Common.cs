@@ -266,8 +266,8 @@ namespace ModbusManager
             byte[] RxData_byte = null;
             byte[] RxData_Decode = null;
             double timeoutCount = 0;
-            byte functionCode = mData.mTxData[0];
-            byte functionCode1 = mData.mTxData[1];
+            byte stationNo = mData.mTxData[0];
+            byte functionCode = mData.mTxData[1];
             byte loCRC = 0;
             byte hiCRC = 0;
 
@@ -357,19 +357,19 @@ namespace ModbusManager
                     }
                     retByte = -1;
 
-                    int txStatusCount = 0;
-                    int txByteCount = 0;
-                    int crcCount1 = 0;
-                    byte loCRC1 = 0;
-                    byte hiCRC1 = 0;
-                    byte[] crcBytes = new byte[3];
+                    int stationFound = 0;
+                    int functionFound = 0;
+                    int headAdded = 0;
+                    byte byteCount = 0;
+                    byte rxCount = 0;
+                    byte[] headBytes = new byte[3];
                     byte[] rxBytes = new byte[1];
 
                    
                     Listening = false;
 
-                    txStatusCount = 0;
-                    hiCRC1 = 0;
+                    stationFound = 0;
+                    rxCount = 0;
 
                     if (Rxbuffers == null)
                     {
@@ -379,46 +379,46 @@ namespace ModbusManager
                     for (int i = 0; i < RxData_Decode.Length; i++)
                     {
                         rxBytes[0] = RxData_Decode[i];
-                        if (txStatusCount == 0)
+                        if (stationFound == 0)
                         {
-                            if (rxBytes[0] == functionCode)
+                            if (rxBytes[0] == stationNo)
                             {
-                                txStatusCount = 1;
-                                hiCRC1++;
-                                crcBytes[0] = rxBytes[0];
+                                stationFound = 1;
+                                rxCount++;
+                                headBytes[0] = rxBytes[0];
                             }
                         }
-                        else if (txByteCount == 0)
+                        else if (functionFound == 0)
                         {
-                            if ((rxBytes[0] == functionCode1))
+                            if ((rxBytes[0] == functionCode))
                             {
-                                txByteCount = 1;
-                                hiCRC1++;
-                                crcBytes[1] = rxBytes[0];
+                                functionFound = 1;
+                                rxCount++;
+                                headBytes[1] = rxBytes[0];
                             }
                         }
-                        else if ((loCRC1 == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10) && (functionCode1 != 0x0F))
+                        else if ((byteCount == 0) && (functionCode != 0x05) && (functionCode != 0x06) && (functionCode != 0x10) && (functionCode != 0x0F))
                         {
-                            loCRC1 = rxBytes[0];
-                            hiCRC1++;
-                            crcBytes[2] = rxBytes[0];
-                            Rxbuffers.AddRange(crcBytes);
+                            byteCount = rxBytes[0];
+                            rxCount++;
+                            headBytes[2] = rxBytes[0];
+                            Rxbuffers.AddRange(headBytes);
                         }
-                        else if ((functionCode1 == 0x05) || (functionCode1 == 0x06) || (functionCode1 == 0x10) || (functionCode1 == 0x0F))
+                        else if ((functionCode == 0x05) || (functionCode == 0x06) || (functionCode == 0x10) || (functionCode == 0x0F))
                         {
-                            hiCRC1++;
-                            if (crcCount1 == 0)
+                            rxCount++;
+                            if (headAdded == 0)
                             {
-                                crcCount1 = 1;
-                                crcBytes[2] = rxBytes[0];
-                                Rxbuffers.AddRange(crcBytes);
+                                headAdded = 1;
+                                headBytes[2] = rxBytes[0];
+                                Rxbuffers.AddRange(headBytes);
                             }
                             else
                             {
                                 Rxbuffers.AddRange(rxBytes);
                             }
 
-                            if (hiCRC1 == 8)
+                            if (rxCount == 8)
                             {
                                 RxDataFlag = true;
                                 break;
@@ -427,8 +427,8 @@ namespace ModbusManager
                         else
                         {
                             Rxbuffers.AddRange(rxBytes);
-                            hiCRC1++;
-                            if (hiCRC1 >= (loCRC1 + 5))
+                            rxCount++;
+                            if (rxCount >= (byteCount + 5))
                             {
                                 RxDataFlag = true;
                                 break;
@@ -457,7 +457,7 @@ namespace ModbusManager
                         mData.mRxData2 = RxData_str;
                         Global_Parameter.mRxData2 = mData.mRxData2;
                         mData.mRxData = Lo_RxBuffers;
-                        if ((functionCode1 == 0x05) || (functionCode1 == 0x06))
+                        if ((functionCode == 0x05) || (functionCode == 0x06))
                         {
                             for (int i = 0; i < mData.mTxData.Length; i++)
                             {
@@ -561,18 +561,18 @@ namespace ModbusManager
                     mData.mRxData = null;
                     Listening = true;//应该是决定是否开始了接受
 
-                    int txStatusCount = 0;
-                    int txByteCount = 0;
-                    int crcCount1 = 0;
-                    byte loCRC1 = 0;
-                    byte hiCRC1 = 0;
-                    byte[] crcBytes = new byte[3];
+                    int stationFound = 0;
+                    int functionFound = 0;
+                    int headAdded = 0;
+                    byte byteCount = 0;
+                    byte rxCount = 0;
+                    byte[] headBytes = new byte[3];
                     byte[] rxBytes = new byte[1];
 
 
                     //reply length: "BK" 3 + 01/02 a bit per coil or input, 03 two bytes per register, 05/06/0F/10 8 bytes
                     int rxNumber = mData.mTxData[4] << 8 | mData.mTxData[5];
-                    int rxLength = 3 + ((functionCode1 == 0x01 || functionCode1 == 0x02) ? 5 + (rxNumber + 7) / 8 : (functionCode1 == 0x03) ? 5 + rxNumber * 2 : 8);
+                    int rxLength = 3 + ((functionCode == 0x01 || functionCode == 0x02) ? 5 + (rxNumber + 7) / 8 : (functionCode == 0x03) ? 5 + rxNumber * 2 : 8);
 
                     RxDataFlag = false;
                     DateTime myNow = System.DateTime.Now;
@@ -627,8 +627,8 @@ namespace ModbusManager
                         retByte = -1;
                     Listening = false;
 
-                    txStatusCount = 0;
-                    hiCRC1 = 0;
+                    stationFound = 0;
+                    rxCount = 0;
 
                     if (Rxbuffers == null)
                     {
@@ -638,46 +638,46 @@ namespace ModbusManager
                     for (int i = 0; i < RxData_Decode.Length; i++)
                     {
                         rxBytes[0] = RxData_Decode[i];
-                        if (txStatusCount == 0)
+                        if (stationFound == 0)
                         {
-                            if (rxBytes[0] == functionCode)
+                            if (rxBytes[0] == stationNo)
                             {
-                                txStatusCount = 1;
-                                hiCRC1++;
-                                crcBytes[0] = rxBytes[0];
+                                stationFound = 1;
+                                rxCount++;
+                                headBytes[0] = rxBytes[0];
                             }
                         }
-                        else if (txByteCount == 0)
+                        else if (functionFound == 0)
                         {
-                            if ((rxBytes[0] == functionCode1))
+                            if ((rxBytes[0] == functionCode))
                             {
-                                txByteCount = 1;
-                                hiCRC1++;
-                                crcBytes[1] = rxBytes[0];
+                                functionFound = 1;
+                                rxCount++;
+                                headBytes[1] = rxBytes[0];
                             }
                         }
-                        else if ((loCRC1 == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10) && (functionCode1 != 0x0F))
+                        else if ((byteCount == 0) && (functionCode != 0x05) && (functionCode != 0x06) && (functionCode != 0x10) && (functionCode != 0x0F))
                         {
-                            loCRC1 = rxBytes[0];
-                            hiCRC1++;
-                            crcBytes[2] = rxBytes[0];
-                            Rxbuffers.AddRange(crcBytes);
+                            byteCount = rxBytes[0];
+                            rxCount++;
+                            headBytes[2] = rxBytes[0];
+                            Rxbuffers.AddRange(headBytes);
                         }
-                        else if ((functionCode1 == 0x05) || (functionCode1 == 0x06) || (functionCode1 == 0x10) || (functionCode1 == 0x0F))
+                        else if ((functionCode == 0x05) || (functionCode == 0x06) || (functionCode == 0x10) || (functionCode == 0x0F))
                         {
-                            hiCRC1++;
-                            if (crcCount1 == 0)
+                            rxCount++;
+                            if (headAdded == 0)
                             {
-                                crcCount1 = 1;
-                                crcBytes[2] = rxBytes[0];
-                                Rxbuffers.AddRange(crcBytes);
+                                headAdded = 1;
+                                headBytes[2] = rxBytes[0];
+                                Rxbuffers.AddRange(headBytes);
                             }
                             else
                             {
                                 Rxbuffers.AddRange(rxBytes);
                             }
 
-                            if (hiCRC1 == 8)
+                            if (rxCount == 8)
                             {
                                 RxDataFlag = true;
                                 break;
@@ -686,9 +686,9 @@ namespace ModbusManager
                         else
                         {
                             Rxbuffers.AddRange(rxBytes);
-                            hiCRC1++;
+                            rxCount++;
                             
-                            if (hiCRC1 >= (loCRC1 + 5))
+                            if (rxCount >= (byteCount + 5))
                             {
                                 RxDataFlag = true;
                                 break;
@@ -716,7 +716,7 @@ namespace ModbusManager
                         //Modbus/RTU协议数之gH校介对其它务彭摺
                         //LRC├块之g品笔项Modbus/ASCII协议者¥一样嗍Modbus/RTU协议校samp;怓
 
-                        if ((functionCode1 == 0x05) || (functionCode1 == 0x06))
+                        if ((functionCode == 0x05) || (functionCode == 0x06))
                         {
                             retByte = 0;
                             for (int i = 0; i < mData.mTxData.Length; i++)
@@ -758,9 +758,6 @@ namespace ModbusManager
             int retByte = -1;
 
             int waitT = mData.mWaittime;
-            int txStatusCount;
-            int txByteCount;
-            int crcCount;
             byte loCRC = 0;
             byte hiCRC = 0;
             string TxData_str = "";
@@ -768,8 +765,8 @@ namespace ModbusManager
             byte[] RxData = null;
             byte[] TxData_byte = null;
             double timeoutCount = 0;
-            byte functionCode = mData.mTxData[0];
-            byte functionCode1 = mData.mTxData[1];
+            byte stationNo = mData.mTxData[0];
+            byte functionCode = mData.mTxData[1];
          
       
 
@@ -836,12 +833,12 @@ namespace ModbusManager
 
                             try
                             {
-                                int haddroom = 0;
-                                int txStatusCount1 = 0;
-                                int crcCount1 = 0;
-                                byte loCRC1 = 0;
-                                byte hiCRC1 = 0;
-                                byte[] crcBytes = new byte[3];
+                                int stationFound = 0;
+                                int functionFound = 0;
+                                int headAdded = 0;
+                                byte byteCount = 0;
+                                byte rxCount = 0;
+                                byte[] headBytes = new byte[3];
                                 byte[] rxBytes = new byte[1];
 
                                 if (Rxbuffers == null)
@@ -851,39 +848,39 @@ namespace ModbusManager
 
                                 for (int i = 0; i < recLength; i++)
                                 {
-                                    if (haddroom == 0)
+                                    if (stationFound == 0)
                                     {
-                                        if (RxData[i] == functionCode)
+                                        if (RxData[i] == stationNo)
                                         {
-                                            haddroom = 1;
-                                            hiCRC1++;
-                                            crcBytes[0] = RxData[i];
+                                            stationFound = 1;
+                                            rxCount++;
+                                            headBytes[0] = RxData[i];
                                         }
                                     }
-                                    else if (txStatusCount1 == 0)
+                                    else if (functionFound == 0)
                                     {
-                                        if ((RxData[i] == functionCode1))
+                                        if ((RxData[i] == functionCode))
                                         {
-                                            txStatusCount1 = 1;
-                                            hiCRC1++;
-                                            crcBytes[1] = RxData[i];
+                                            functionFound = 1;
+                                            rxCount++;
+                                            headBytes[1] = RxData[i];
                                         }
                                     }
-                                    else if ((loCRC1 == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10) && (functionCode1 != 0x0F))
+                                    else if ((byteCount == 0) && (functionCode != 0x05) && (functionCode != 0x06) && (functionCode != 0x10) && (functionCode != 0x0F))
                                     {
-                                        loCRC1 = RxData[i];
-                                        hiCRC1++;
-                                        crcBytes[2] = RxData[i];
-                                        Rxbuffers.AddRange(crcBytes);
+                                        byteCount = RxData[i];
+                                        rxCount++;
+                                        headBytes[2] = RxData[i];
+                                        Rxbuffers.AddRange(headBytes);
                                     }
-                                    else if ((functionCode1 == 0x05) || (functionCode1 == 0x06) || (functionCode1 == 0x10) || (functionCode1 == 0x0F))
+                                    else if ((functionCode == 0x05) || (functionCode == 0x06) || (functionCode == 0x10) || (functionCode == 0x0F))
                                     {
-                                        hiCRC1++;
-                                        if (crcCount1 == 0)
+                                        rxCount++;
+                                        if (headAdded == 0)
                                         {
-                                            crcCount1 = 1;
-                                            crcBytes[2] = RxData[i];
-                                            Rxbuffers.AddRange(crcBytes);
+                                            headAdded = 1;
+                                            headBytes[2] = RxData[i];
+                                            Rxbuffers.AddRange(headBytes);
                                         }
                                         else
                                         {
@@ -891,7 +888,7 @@ namespace ModbusManager
                                             Rxbuffers.AddRange(rxBytes);
                                         }
 
-                                        if (hiCRC1 == 8)
+                                        if (rxCount == 8)
                                         {
                                             RxDataFlag = true;
                                             break;
@@ -902,8 +899,8 @@ namespace ModbusManager
                                         rxBytes[0] = RxData[i];
                                         Rxbuffers.AddRange(rxBytes);
 
-                                        hiCRC1++;
-                                        if (hiCRC1 >= (loCRC1 + 5))
+                                        rxCount++;
+                                        if (rxCount >= (byteCount + 5))
                                         {
                                             RxDataFlag = true;
                                             break;
@@ -922,7 +919,6 @@ namespace ModbusManager
                             if (Rxbuffers != null)
                             {
                                 byte[] Lo_RxBuffers = new byte[Rxbuffers.Count];
-                                txByteCount = 0;
                                 for (int i = 0; i < Rxbuffers.Count; i++)
                                 {
                                     Lo_RxBuffers[i] = Rxbuffers[i];
@@ -936,7 +932,7 @@ namespace ModbusManager
                                 //Modbus/RTU协议数之gH校介对其它务彭摺
                                 //LRC├块之g品笔项Modbus/ASCII协议者¥一样嗍Modbus/RTU协议校samp;怓
 
-                                if ((functionCode1 == 0x05) || (functionCode1 == 0x06))
+                                if ((functionCode == 0x05) || (functionCode == 0x06))
                                 {
                                     for (int i = 0; i < mData.mTxData.Length; i++)
                                     {
@@ -1038,12 +1034,12 @@ namespace ModbusManager
 
                     byte[] tempBuffers = new byte[1];
                     Listening = true;
-                    txStatusCount = 0;
-                    txByteCount = 0;
-                    crcCount = 0;
-                    loCRC = 0;
-                    hiCRC = 0;
-                    byte[] crcBytes = new byte[3];
+                    int stationFound = 0;
+                    int functionFound = 0;
+                    int headAdded = 0;
+                    byte byteCount = 0;
+                    byte rxCount = 0;
+                    byte[] headBytes = new byte[3];
                     while (!RxDataFlag && timeoutCount < waitT)
                     {
                         DispatcherHelper.DoEvents();
@@ -1079,8 +1075,8 @@ namespace ModbusManager
 
                     Listening = false;
 
-                    txStatusCount = 0;
-                    hiCRC = 0;
+                    stationFound = 0;
+                    rxCount = 0;
 
                     if (Rxbuffers == null)
                     {
@@ -1090,47 +1086,47 @@ namespace ModbusManager
                     for (int i = 0; i < RxData.Length; i++)
                     {
                         tempBuffers[0] = RxData[i];
-                        if (txStatusCount == 0)
+                        if (stationFound == 0)
                         {
-                            if (tempBuffers[0] == functionCode)
+                            if (tempBuffers[0] == stationNo)
                             {
-                                txStatusCount = 1;
-                                hiCRC++;
-                                crcBytes[0] = tempBuffers[0];
+                                stationFound = 1;
+                                rxCount++;
+                                headBytes[0] = tempBuffers[0];
 
                             }
                         }
-                        else if (txByteCount == 0)
+                        else if (functionFound == 0)
                         {
-                            if ((tempBuffers[0] == functionCode1))
+                            if ((tempBuffers[0] == functionCode))
                             {
-                                txByteCount = 1;
-                                hiCRC++;
-                                crcBytes[1] = tempBuffers[0];
+                                functionFound = 1;
+                                rxCount++;
+                                headBytes[1] = tempBuffers[0];
                             }
                         }
-                        else if ((loCRC == 0) && (functionCode1 != 0x05) && (functionCode1 != 0x06) && (functionCode1 != 0x10) && (functionCode1 != 0x0F))
+                        else if ((byteCount == 0) && (functionCode != 0x05) && (functionCode != 0x06) && (functionCode != 0x10) && (functionCode != 0x0F))
                         {
-                            loCRC = tempBuffers[0];
-                            hiCRC++;
-                            crcBytes[2] = tempBuffers[0];
-                            Rxbuffers.AddRange(crcBytes);
+                            byteCount = tempBuffers[0];
+                            rxCount++;
+                            headBytes[2] = tempBuffers[0];
+                            Rxbuffers.AddRange(headBytes);
                         }
-                        else if ((functionCode1 == 0x05) || (functionCode1 == 0x06) || (functionCode1 == 0x10) || (functionCode1 == 0x0F))
+                        else if ((functionCode == 0x05) || (functionCode == 0x06) || (functionCode == 0x10) || (functionCode == 0x0F))
                         {
-                            hiCRC++;
-                            if (crcCount == 0)
+                            rxCount++;
+                            if (headAdded == 0)
                             {
-                                crcCount = 1;
-                                crcBytes[2] = tempBuffers[0];
-                                Rxbuffers.AddRange(crcBytes);
+                                headAdded = 1;
+                                headBytes[2] = tempBuffers[0];
+                                Rxbuffers.AddRange(headBytes);
                             }
                             else
                             {
                                 Rxbuffers.AddRange(tempBuffers);
                             }
 
-                            if (hiCRC == 8)
+                            if (rxCount == 8)
                             {
                                 RxDataFlag = true;
                                 break;
@@ -1139,9 +1135,9 @@ namespace ModbusManager
                         else
                         {
                             Rxbuffers.AddRange(tempBuffers);
-                            hiCRC++;
+                            rxCount++;
                             
-                            if (hiCRC >= (loCRC + 5))
+                            if (rxCount >= (byteCount + 5))
                             {
                                 RxDataFlag = true;
                                 break;
@@ -1153,7 +1149,6 @@ namespace ModbusManager
                     if (Rxbuffers != null)
                     {
                         byte[] Lo_RxBuffers = new byte[Rxbuffers.Count];
-                        txByteCount = 0;
                         for (int i = 0; i < Rxbuffers.Count; i++)
                         {
                             Lo_RxBuffers[i] = Rxbuffers[i];
@@ -1167,7 +1162,7 @@ namespace ModbusManager
                         //Modbus/RTU协议数之gH校介对其它务彭摺
                         //LRC├块之g品笔项Modbus/ASCII协议者¥一样嗍Modbus/RTU协议校samp;怓
 
-                        if ((functionCode1 == 0x05) || (functionCode1 == 0x06))
+                        if ((functionCode == 0x05) || (functionCode == 0x06))
                         {
                             for (int i = 0; i < mData.mTxData.Length; i++)
                             {
