@@ -471,8 +471,8 @@ namespace ModbusManager
                         }
                         else
                         {
-                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out loCRC, out hiCRC);
-                            if ((hiCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (loCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
+                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out hiCRC, out loCRC);
+                            if ((loCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (hiCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
                             {
                                 retByte = 0;
                             }
@@ -730,8 +730,8 @@ namespace ModbusManager
                         }
                         else
                         {
-                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out loCRC, out hiCRC);
-                            if ((hiCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (loCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
+                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out hiCRC, out loCRC);
+                            if ((loCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (hiCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
                             {
                                 retByte = 0;
                             }
@@ -946,8 +946,8 @@ namespace ModbusManager
                                 }
                                 else
                                 {
-                                    CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out loCRC, out hiCRC);
-                                    if ((hiCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (loCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
+                                    CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out hiCRC, out loCRC);
+                                    if ((loCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (hiCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
                                     {
                                         retByte = 0;
                                     }
@@ -1176,8 +1176,8 @@ namespace ModbusManager
                         }
                         else
                         {
-                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out loCRC, out hiCRC);
-                            if ((hiCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (loCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
+                            CalculateCRC(Lo_RxBuffers, Rxbuffers.Count - 2, out hiCRC, out loCRC);
+                            if ((loCRC == Lo_RxBuffers[Rxbuffers.Count - 2]) && (hiCRC == Lo_RxBuffers[Rxbuffers.Count - 1]))
                             {
                                 retByte = 0;
                             }
@@ -1349,9 +1349,9 @@ namespace ModbusManager
                 aryTxData[4] = hiReadNumber;
                 aryTxData[5] = loReadNumber;
 
-                CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-                aryTxData[6] = hiCRC;
-                aryTxData[7] = loCRC;
+                CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+                aryTxData[6] = loCRC;
+                aryTxData[7] = hiCRC;
 
 
                 mCommData.mTxData = aryTxData;
@@ -1399,9 +1399,9 @@ namespace ModbusManager
                 aryTxData[4] = hiReadNumber;
                 aryTxData[5] = loReadNumber;
 
-                CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-                aryTxData[6] = hiCRC;
-                aryTxData[7] = loCRC;
+                CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+                aryTxData[6] = loCRC;
+                aryTxData[7] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1447,9 +1447,9 @@ namespace ModbusManager
                 aryTxData[4] = hiReadNumber;
                 aryTxData[5] = loReadNumber;
 
-                CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-                aryTxData[6] = hiCRC;
-                aryTxData[7] = loCRC;
+                CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+                aryTxData[6] = loCRC;
+                aryTxData[7] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1494,9 +1494,9 @@ namespace ModbusManager
                 aryTxData[4] = hiReadNumber;
                 aryTxData[5] = loReadNumber;
 
-                CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-                aryTxData[6] = hiCRC;
-                aryTxData[7] = loCRC;
+                CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+                aryTxData[6] = loCRC;
+                aryTxData[7] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1542,9 +1542,9 @@ namespace ModbusManager
                 aryTxData[4] = hiReadNumber;
                 aryTxData[5] = loReadNumber;
 
-                CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-                aryTxData[6] = hiCRC;
-                aryTxData[7] = loCRC;
+                CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+                aryTxData[6] = loCRC;
+                aryTxData[7] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1609,9 +1609,9 @@ namespace ModbusManager
                     aryTxData[i++] = mCommData.mTxData[j];
                 }
 
-                CalculateCRC(aryTxData, i, out loCRC, out hiCRC);
-                aryTxData[i++] = hiCRC;
+                CalculateCRC(aryTxData, i, out hiCRC, out loCRC);
                 aryTxData[i++] = loCRC;
+                aryTxData[i++] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1669,9 +1669,9 @@ namespace ModbusManager
                     aryTxData[i++] = mCommData.mTxData[j];
                 }
 
-                CalculateCRC(aryTxData, i, out loCRC, out hiCRC);
-                aryTxData[i++] = hiCRC;
+                CalculateCRC(aryTxData, i, out hiCRC, out loCRC);
                 aryTxData[i++] = loCRC;
+                aryTxData[i++] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
@@ -1716,9 +1716,9 @@ namespace ModbusManager
                aryTxData[4] = hiReadNumber;
                aryTxData[5] = loReadNumber;
 
-               CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-               aryTxData[6] = hiCRC;
-               aryTxData[7] = loCRC;
+               CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+               aryTxData[6] = loCRC;
+               aryTxData[7] = hiCRC;
 
                mCommData.mTxData = aryTxData;
                retByte = Tcp_Sends(mCommData);
@@ -1772,9 +1772,9 @@ namespace ModbusManager
                aryTxData[4] = hiReadNumber;
                aryTxData[5] = loReadNumber;
 
-               CalculateCRC(aryTxData, 6, out loCRC, out hiCRC);
-               aryTxData[6] = hiCRC;
-               aryTxData[7] = loCRC;
+               CalculateCRC(aryTxData, 6, out hiCRC, out loCRC);
+               aryTxData[6] = loCRC;
+               aryTxData[7] = hiCRC;
 
                mCommData.mTxData = aryTxData;
                retByte = Tcp_Sends(mCommData);
@@ -2070,9 +2070,9 @@ namespace ModbusManager
                     aryTxData[jj++] = mCommData.mTxData[j];
                 }
 
-                CalculateCRC(aryTxData, jj, out loCRC, out hiCRC);
-                aryTxData[jj++] = hiCRC;
+                CalculateCRC(aryTxData, jj, out hiCRC, out loCRC);
                 aryTxData[jj++] = loCRC;
+                aryTxData[jj++] = hiCRC;
 
                 mCommData.mTxData = aryTxData;
                 retByte = Tcp_Sends(mCommData);
