@@ -1919,7 +1919,7 @@ namespace ModbusManager
             int[] udp_TxPort = new int[2];
 
 
-            int height = 0;
+            int high = 0;
             int low = 0;
 
 
@@ -1979,64 +1979,64 @@ namespace ModbusManager
                 P_data[26] = 0x00;
                 P_data[27] = 0x00;
 
-                height = tcp_Port[0];
-                low = height;
-                height = height >> 8;
-                P_data[28] = (byte)(height);
+                high = tcp_Port[0];
+                low = high;
+                high = high >> 8;
+                P_data[28] = (byte)(high);
                 P_data[29] = (byte)(low);
 
-                height = tcp_Port[1];
-                low = height;
-                height = height >> 8;
-                P_data[30] = (byte)(height);
+                high = tcp_Port[1];
+                low = high;
+                high = high >> 8;
+                P_data[30] = (byte)(high);
                 P_data[31] = (byte)(low);
 
-                height = tcp_Port[2];
-                low = height;
-                height = height >> 8;
-                P_data[32] = (byte)(height);
+                high = tcp_Port[2];
+                low = high;
+                high = high >> 8;
+                P_data[32] = (byte)(high);
                 P_data[33] = (byte)(low);
 
-                height = tcp_Port[3];
-                low = height;
-                height = height >> 8;
-                P_data[34] = (byte)(height);
+                high = tcp_Port[3];
+                low = high;
+                high = high >> 8;
+                P_data[34] = (byte)(high);
                 P_data[35] = (byte)(low);
 
-                height = tcp_Port[4];
-                low = height;
-                height = height >> 8;
-                P_data[36] = (byte)(height);
+                high = tcp_Port[4];
+                low = high;
+                high = high >> 8;
+                P_data[36] = (byte)(high);
                 P_data[37] = (byte)(low);
 
-                height = tcp_Port[5];
-                low = height;
-                height = height >> 8;
-                P_data[38] = (byte)(height);
+                high = tcp_Port[5];
+                low = high;
+                high = high >> 8;
+                P_data[38] = (byte)(high);
                 P_data[39] = (byte)(low);
 
-                height = udp_RxPort[0];
-                low = height;
-                height = height >> 8;
-                P_data[40] = (byte)(height);
+                high = udp_RxPort[0];
+                low = high;
+                high = high >> 8;
+                P_data[40] = (byte)(high);
                 P_data[41] = (byte)(low);
 
-                height = udp_RxPort[1];
-                low = height;
-                height = height >> 8;
-                P_data[42] = (byte)(height);
+                high = udp_RxPort[1];
+                low = high;
+                high = high >> 8;
+                P_data[42] = (byte)(high);
                 P_data[43] = (byte)(low);
 
-                height = udp_TxPort[0];
-                low = height;
-                height = height >> 8;
-                P_data[44] = (byte)(height);
+                high = udp_TxPort[0];
+                low = high;
+                high = high >> 8;
+                P_data[44] = (byte)(high);
                 P_data[45] = (byte)(low);
 
-                height = udp_TxPort[1];
-                low = height;
-                height = height >> 8;
-                P_data[46] = (byte)(height);
+                high = udp_TxPort[1];
+                low = high;
+                high = high >> 8;
+                P_data[46] = (byte)(high);
                 P_data[47] = (byte)(low);
 
                 mCommData.mTxData =P_data;

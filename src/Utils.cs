@@ -97,10 +97,10 @@ namespace ModbusManager
             return Convert.ToInt32(hexNumString, 16);
         }
 
-        internal static int Bytes2Int(byte[] BtotalCount)
+        internal static int Bytes2Int(byte[] bytes)
         {
             int total = 0;
-            BtotalCount.ToList().ForEach(x => total = total * 256 + x);
+            bytes.ToList().ForEach(x => total = total * 256 + x);
             return total;
         }
 
@@ -404,10 +404,10 @@ namespace ModbusManager
 
             string hostName = Dns.GetHostName();
 
-            IPAddress[] addesslist = Dns.GetHostEntry(hostName).AddressList;
+            IPAddress[] addressList = Dns.GetHostEntry(hostName).AddressList;
 
             intranet_Ip = string.Empty;
-            foreach (IPAddress ip in addesslist)
+            foreach (IPAddress ip in addressList)
             {
                 if (ip.AddressFamily.ToString() == "InterNetwork")
                 {
@@ -567,17 +567,17 @@ namespace ModbusManager
             byte[] key = Encoder.GetBytes(Key);
             byte[] IV = Encoder.GetBytes(Key);
 
-            DESCryptoServiceProvider descsp1 = new DESCryptoServiceProvider();
+            DESCryptoServiceProvider descsp = new DESCryptoServiceProvider();
 
             MemoryStream mStream = new MemoryStream();
-            CryptoStream encryptStream = new CryptoStream(mStream, descsp1.CreateEncryptor(key, IV), CryptoStreamMode.Write);
+            CryptoStream encryptStream = new CryptoStream(mStream, descsp.CreateEncryptor(key, IV), CryptoStreamMode.Write);
 
-            StreamWriter encrypryWriter = new StreamWriter(encryptStream);
-            encrypryWriter.Write(pToEncrypt);
-            encrypryWriter.Flush();
+            StreamWriter encryptWriter = new StreamWriter(encryptStream);
+            encryptWriter.Write(pToEncrypt);
+            encryptWriter.Flush();
 
             encryptStream.FlushFinalBlock();
-            encrypryWriter.Flush();
+            encryptWriter.Flush();
 
             return Convert.ToBase64String(mStream.GetBuffer(), 0, (int)mStream.Length);
         }
