@@ -1034,12 +1034,6 @@ namespace ModbusManager
 
                     byte[] tempBuffers = new byte[1];
                     Listening = true;
-                    int stationFound = 0;
-                    int functionFound = 0;
-                    int headAdded = 0;
-                    byte byteCount = 0;
-                    byte rxCount = 0;
-                    byte[] headBytes = new byte[3];
                     while (!RxDataFlag && timeoutCount < waitT)
                     {
                         DispatcherHelper.DoEvents();
@@ -1075,8 +1069,12 @@ namespace ModbusManager
 
                     Listening = false;
 
-                    stationFound = 0;
-                    rxCount = 0;
+                    int stationFound = 0;
+                    int functionFound = 0;
+                    int headAdded = 0;
+                    byte byteCount = 0;
+                    byte rxCount = 0;
+                    byte[] headBytes = new byte[3];
 
                     if (Rxbuffers == null)
                     {
