@@ -496,7 +496,7 @@ namespace ModbusManager
             //串口模式
             else
             {
-                waitT = (waitT != 0) ? waitT : (((mData.mFNo == 8 || mData.mFNo == 9 || mData.mFNo == 10)) ? 500 : 80);
+                if (waitT == 0) waitT = (mData.mFNo == 8 || mData.mFNo == 9 || mData.mFNo == 10) ? 500 : 80;
 
                 try
                 {
